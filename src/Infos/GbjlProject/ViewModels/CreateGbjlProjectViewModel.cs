@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using Zalvotia.Ics.MessageCenter.Web.EasySelectors;
+using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
+
+namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlProject.ViewModels
+{
+    /// <summary>
+    /// Fields posted by the project create modal.
+    /// </summary>
+    public class CreateGbjlProjectViewModel
+    {
+        [Required]
+        [Display(Name = "GbjlProjectName")]
+        public string Name { get; set; }
+    
+
+
+        /// <summary>
+        /// Picks a message-center group through its API; the value stays null when none is chosen.
+        /// </summary>
+        [MessageGroupEasySelector("/api/ics/message-center/users/group", "/api/ics/message-center/users/group/{id}", "id", "name", "id", "items", "MessageCenter", "filter", 10, true, false)]
+        [Display(Name = "GbjlProjectMessageCenterGroupId")]
+        public Guid? MessageCenterGroupId { get; set; }
+    
+
+        [TextArea(Rows = 3)]
+        [Display(Name = "GbjlProjectDescription")]
+        public string Description { get; set; }
+    
+    }
+}
