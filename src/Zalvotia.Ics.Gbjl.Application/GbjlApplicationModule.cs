@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Gbjl;
+
+[DependsOn(typeof(GbjlApplicationContractsModule))]
+public class GbjlApplicationModule : AbpModule
+{
+}

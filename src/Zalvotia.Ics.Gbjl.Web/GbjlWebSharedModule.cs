@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Gbjl.Web;
+
+public class GbjlWebSharedModule : AbpModule
+{
+}
