@@ -34,7 +34,7 @@ namespace Zalvotia.Ics.MessageCenter.Web
             _configuration.GetSection("MessageCenter:Groups").Get<List<MessageGroupDto>>() ?? new();
 
         [HttpGet]
-        public ListResultDto<MessageGroupDto> GetList(string filter, int maxResultCount = 10) =>
+        public ListResultDto<MessageGroupDto> GetList(string? filter = null, int maxResultCount = 10) =>
             new(Groups.Where(g => string.IsNullOrEmpty(filter) || g.Name.Contains(filter)).Take(maxResultCount).ToList());
 
         [HttpGet("{id:guid}")]
