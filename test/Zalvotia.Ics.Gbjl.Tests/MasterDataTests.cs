@@ -11,26 +11,12 @@ public class MasterDataTests(GbjlHostFactory factory)
 {
     private readonly HttpClient _client = factory.CreateClient();
 
-    private async Task<string> CreateProjectAsync(string name, string groupId = "")
-    {
-        await _client.PostModalAsync("/Gbjl/Infos/GbjlProject/CreateModal",
-            new() { ["ViewModel.Name"] = name, ["ViewModel.MessageCenterGroupId"] = groupId });
-        return (await _client.GetItemsAsync("/api/app/gbjl-project/all-list")).Named(name).Id();
-    }
-
-    private async Task<string> CreateSectionAsync(string projectId, string name)
-    {
-        await _client.PostModalAsync("/Gbjl/Infos/GbjlSection/CreateModal",
-            new() { ["ViewModel.ProjectId"] = projectId, ["ViewModel.Name"] = name });
-        return (await _client.GetItemsAsync($"/api/app/gbjl-section/all-list?projectId={projectId}")).Named(name).Id();
-    }
-
     [Fact]
     public async Task Project_keeps_its_message_group_through_an_edit()
     {
         const string group = "3a1f0000-0000-0000-0000-0000000000a1";
         var name = ModalClient.Unique("Project");
-        var id = await CreateProjectAsync(name, group);
+        var id = await _client.CreateProjectAsync(name, group);
 
         var form = await _client.GetPageAsync($"/Gbjl/Infos/GbjlProject/EditModal?id={id}");
         Assert.Contains($"<option value=\"{group}\" selected>", form);
@@ -46,11 +32,11 @@ public class MasterDataTests(GbjlHostFactory factory)
     public async Task Section_filters_by_project_and_name_and_shows_its_project_on_edit()
     {
         var projectName = ModalClient.Unique("Project");
-        var projectId = await CreateProjectAsync(projectName);
-        var otherProjectId = await CreateProjectAsync(ModalClient.Unique("Project"));
+        var projectId = await _client.CreateProjectAsync(projectName);
+        var otherProjectId = await _client.CreateProjectAsync(ModalClient.Unique("Project"));
         var name = ModalClient.Unique("Section");
-        var id = await CreateSectionAsync(projectId, name);
-        await CreateSectionAsync(otherProjectId, name + " other");
+        var id = await _client.CreateSectionAsync(projectId, name);
+        await _client.CreateSectionAsync(otherProjectId, name + " other");
 
         Assert.Equal(new[] { name }, (await _client.GetItemsAsync($"/api/app/gbjl-section/all-list?projectId={projectId}")).Names());
         Assert.Equal(new[] { name + " other" }, (await _client.GetItemsAsync($"/api/app/gbjl-section/all-list?name={name} other")).Names());
@@ -84,8 +70,7 @@ public class MasterDataTests(GbjlHostFactory factory)
     public async Task Team_is_created_with_a_member_filtered_and_edited()
     {
         var memberName = ModalClient.Unique("Member");
-        await _client.PostModalAsync("/Gbjl/Infos/GbjlMember/CreateModal", new() { ["ViewModel.Name"] = memberName });
-        var memberId = (await _client.GetItemsAsync($"/api/app/gbjl-member/all-list?name={memberName}")).Single().Id();
+        var memberId = await _client.CreateMemberAsync(memberName);
         Assert.Contains($"<option value=\"{memberId}\">{memberName}</option>", await _client.GetPageAsync("/Gbjl/Infos/GbjlTeam/CreateModal"));
 
         var name = ModalClient.Unique("Team");
@@ -103,10 +88,10 @@ public class MasterDataTests(GbjlHostFactory factory)
     [Fact]
     public async Task Road_is_filtered_by_section_and_shows_the_section_name_on_edit()
     {
-        var projectId = await CreateProjectAsync(ModalClient.Unique("Project"));
+        var projectId = await _client.CreateProjectAsync(ModalClient.Unique("Project"));
         var sectionName = ModalClient.Unique("Section");
-        var sectionId = await CreateSectionAsync(projectId, sectionName);
-        var otherSectionId = await CreateSectionAsync(projectId, sectionName + " other");
+        var sectionId = await _client.CreateSectionAsync(projectId, sectionName);
+        var otherSectionId = await _client.CreateSectionAsync(projectId, sectionName + " other");
         var name = ModalClient.Unique("Road");
         foreach (var section in new[] { sectionId, otherSectionId })
         {
@@ -127,8 +112,7 @@ public class MasterDataTests(GbjlHostFactory factory)
     public async Task Tunnel_is_created_on_a_road_through_its_modal()
     {
         var roadName = ModalClient.Unique("Road");
-        await _client.PostModalAsync("/Gbjl/Infos/GbjlRoad/CreateModal", new() { ["ViewModel.Name"] = roadName, ["ViewModel.OrderNum"] = "1" });
-        var roadId = (await _client.GetItemsAsync($"/api/app/gbjl-road/all-list?name={roadName}")).Single().Id();
+        var roadId = await _client.CreateRoadAsync(roadName);
         Assert.Contains($"<option value=\"{roadId}\">{roadName}</option>", await _client.GetPageAsync("/Gbjl/Infos/GbjlTunnel/CreateModal"));
 
         var name = ModalClient.Unique("Tunnel");
