@@ -25,6 +25,7 @@ public class ConventionalApiMiddleware
 
     private static readonly Lazy<Dictionary<string, Type>> Services = new(() => AppDomain.CurrentDomain
         .GetAssemblies()
+        .Where(a => !a.IsDynamic)
         .SelectMany(a => a.GetExportedTypes())
         .Where(t => t.IsInterface && t != typeof(IApplicationService) && typeof(IApplicationService).IsAssignableFrom(t))
         .GroupBy(t => Kebab(Regex.Replace(t.Name, "^I(.*)AppService$", "$1")))
