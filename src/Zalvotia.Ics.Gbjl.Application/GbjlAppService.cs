@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using AutoMapper;
 using Microsoft.EntityFrameworkCore;
+using Volo.Abp.Application.Dtos;
 using Volo.Abp.DependencyInjection;
 using Volo.Abp.Guids;
 using Zalvotia.Ics.Gbjl.EntityFrameworkCore;
@@ -33,7 +34,7 @@ public abstract class GbjlAppService<TEntity> : ITransientDependency
     protected Task<TDto> GetDtoAsync<TDto>(Guid id) =>
         Mapper.ProjectTo<TDto>(Entities.Where(e => e.Id == id)).FirstAsync();
 
-    protected async Task<Volo.Abp.Application.Dtos.ListResultDto<TDto>> ListAsync<TDto>(IQueryable<TEntity> query) =>
+    protected async Task<ListResultDto<TDto>> ListAsync<TDto>(IQueryable<TEntity> query) =>
         new(await Mapper.ProjectTo<TDto>(query).ToListAsync());
 
     protected async Task<TDto> InsertAsync<TDto>(object input)
