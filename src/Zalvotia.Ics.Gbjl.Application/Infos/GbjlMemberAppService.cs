@@ -20,27 +20,7 @@ public class GbjlMemberAppService : GbjlAppService<GbjlMember>, IGbjlMemberAppSe
 
     public Task<ListResultDto<GbjlMemberDto>> GetAllListAsync(GbjlMemberFilterDto input = null)
     {
-        var query = Entities;
-        if (input?.ProjectId != null)
-        {
-            query = query.Where(x => x.ProjectId == input.ProjectId);
-        }
-        if (input?.SectionId != null)
-        {
-            query = query.Where(x => x.SectionId == input.SectionId);
-        }
-        if (input?.DepartmentId != null)
-        {
-            query = query.Where(x => x.DepartmentId == input.DepartmentId);
-        }
-        if (input?.JobId != null)
-        {
-            query = query.Where(x => x.JobId == input.JobId);
-        }
-        if (!string.IsNullOrEmpty(input?.Name))
-        {
-            query = query.Where(x => x.Name.Contains(input.Name));
-        }
+        var query = Entities.WhereFields(input?.ProjectId, input?.SectionId, input?.DepartmentId, input?.JobId, input?.Name);
         return ListAsync<GbjlMemberDto>(query);
     }
 

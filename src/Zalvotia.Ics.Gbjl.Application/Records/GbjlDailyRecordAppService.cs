@@ -5,6 +5,7 @@ using AutoMapper;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.Guids;
 using Zalvotia.Ics.Gbjl.EntityFrameworkCore;
+using Zalvotia.Ics.Gbjl.Infos;
 using Zalvotia.Ics.Gbjl.Records.Dtos;
 
 namespace Zalvotia.Ics.Gbjl.Records;
@@ -32,26 +33,8 @@ public class GbjlDailyRecordAppService : GbjlAppService<GbjlDailyRecord>, IGbjlD
         {
             query = query.Where(x => x.StartTime < input.EndDate.Value.Date.AddDays(1));
         }
-        if (input?.ProjectId != null)
-        {
-            query = query.Where(x => x.Member!.ProjectId == input.ProjectId);
-        }
-        if (input?.SectionId != null)
-        {
-            query = query.Where(x => x.Member!.SectionId == input.SectionId);
-        }
-        if (input?.DepartmentId != null)
-        {
-            query = query.Where(x => x.Member!.DepartmentId == input.DepartmentId);
-        }
-        if (input?.JobId != null)
-        {
-            query = query.Where(x => x.Member!.JobId == input.JobId);
-        }
-        if (!string.IsNullOrEmpty(input?.Name))
-        {
-            query = query.Where(x => x.Member!.Name.Contains(input.Name));
-        }
+        var members = DbContext.Members.WhereFields(input?.ProjectId, input?.SectionId, input?.DepartmentId, input?.JobId, input?.Name);
+        query = query.Where(x => members.Any(m => m.Id == x.MemberId));
         return ListAsync<GbjlDailyRecordDto>(query.OrderByDescending(x => x.StartTime));
     }
 

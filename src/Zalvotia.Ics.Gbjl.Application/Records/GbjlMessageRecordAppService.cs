@@ -4,6 +4,7 @@ using AutoMapper;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.Guids;
 using Zalvotia.Ics.Gbjl.EntityFrameworkCore;
+using Zalvotia.Ics.Gbjl.Infos;
 using Zalvotia.Ics.Gbjl.Records.Dtos;
 
 namespace Zalvotia.Ics.Gbjl.Records;
@@ -17,23 +18,8 @@ public class GbjlMessageRecordAppService : GbjlAppService<GbjlMessageRecord>, IG
 
     public Task<ListResultDto<GbjlMessageRecordDto>> GetAllListAsync(GbjlMessageRecordFilterDto input = null)
     {
-        var query = Entities;
-        if (input?.ProjectId != null)
-        {
-            query = query.Where(x => x.Member!.ProjectId == input.ProjectId);
-        }
-        if (input?.SectionId != null)
-        {
-            query = query.Where(x => x.Member!.SectionId == input.SectionId);
-        }
-        if (input?.DepartmentId != null)
-        {
-            query = query.Where(x => x.Member!.DepartmentId == input.DepartmentId);
-        }
-        if (input?.JobId != null)
-        {
-            query = query.Where(x => x.Member!.JobId == input.JobId);
-        }
+        var members = DbContext.Members.WhereFields(input?.ProjectId, input?.SectionId, input?.DepartmentId, input?.JobId, null);
+        var query = Entities.Where(x => members.Any(m => m.Id == x.MemberId));
         if (input?.MemberId != null)
         {
             query = query.Where(x => x.MemberId == input.MemberId);

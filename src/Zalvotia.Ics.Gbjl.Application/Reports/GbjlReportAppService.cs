@@ -96,27 +96,7 @@ public class GbjlReportAppService : IGbjlReportAppService, ITransientDependency
 
     private IQueryable<GbjlMember> FilterMembers(GbjlReportMemberFilterDto input)
     {
-        IQueryable<GbjlMember> query = _dbContext.Members;
-        if (input.ProjectId != null)
-        {
-            query = query.Where(x => x.ProjectId == input.ProjectId);
-        }
-        if (input.SectionId != null)
-        {
-            query = query.Where(x => x.SectionId == input.SectionId);
-        }
-        if (input.DepartmentId != null)
-        {
-            query = query.Where(x => x.DepartmentId == input.DepartmentId);
-        }
-        if (input.JobId != null)
-        {
-            query = query.Where(x => x.JobId == input.JobId);
-        }
-        if (!string.IsNullOrEmpty(input.Name))
-        {
-            query = query.Where(x => x.Name.Contains(input.Name));
-        }
+        var query = _dbContext.Members.WhereFields(input.ProjectId, input.SectionId, input.DepartmentId, input.JobId, input.Name);
         if (input.PointType == GbjlReportPointTypeFilter.HasPoint)
         {
             query = query.Where(x => _dbContext.PointMembers.Any(p => p.MemberId == x.Id));
