@@ -103,7 +103,7 @@ public class AbpDynamicFormTagHelper : TagHelper
         else
         {
             var inputType = typeof(IFormFile).IsAssignableFrom(type) ? "file"
-                : type == typeof(DateTime) ? "date"
+                : type == typeof(DateTime) ? "datetime-local"
                 : type.IsPrimitive || type == typeof(decimal) ? "number\" step=\"any"
                 : "text";
             control = $"<input type=\"{inputType}\" {attributes} value=\"{Encode(value)}\" class=\"form-control\"{(readOnly ? " readonly" : "")} />";
@@ -126,7 +126,7 @@ public class AbpDynamicFormTagHelper : TagHelper
     private static string Format(object value) => value switch
     {
         null => "",
-        DateTime date => date.ToString("yyyy-MM-dd"),
+        DateTime date => date.ToString("yyyy-MM-ddTHH:mm", CultureInfo.InvariantCulture),
         IFormattable formattable => formattable.ToString(null, CultureInfo.InvariantCulture),
         _ => value.ToString()
     };

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Zalvotia.Ics.Gbjl.EntityFrameworkCore;
 using Zalvotia.Ics.Gbjl.Records;
 
@@ -21,28 +22,35 @@ public class RecordTests(GbjlHostFactory factory)
     }
 
     [Fact]
-    public async Task Daily_record_is_created_listed_by_whole_days_and_edited()
+    public async Task Daily_record_is_created_listed_by_whole_days_and_edited_keeping_its_times()
     {
         var name = ModalClient.Unique("Member");
         var memberId = await _client.CreateMemberAsync(name);
         await _client.PostModalAsync("/Gbjl/Records/GbjlDailyRecord/CreateModal", new()
         {
             ["ViewModel.MemberId"] = memberId, ["ViewModel.DailyId"] = Guid.NewGuid().ToString(),
-            ["ViewModel.StartTime"] = "2026-12-10", ["ViewModel.IsFinished"] = "true", ["ViewModel.TotalSeconds"] = "3600"
+            ["ViewModel.StartTime"] = "2026-12-10T08:30", ["ViewModel.EndTime"] = "2026-12-10T17:15",
+            ["ViewModel.IsFinished"] = "true", ["ViewModel.TotalSeconds"] = "3600"
         });
         var list = $"/api/app/gbjl-daily-record/all-list?name={name}";
-        var record = (await _client.GetItemsAsync($"{list}&startDate=2026-12-10&endDate=2026-12-10")).Single();
+        var record = (await _client.GetItemsAsync($"{list}&startDate=2026-12-10T12:00&endDate=2026-12-10T00:00")).Single();
         Assert.Equal(name, record.GetProperty("memberName").GetString());
-        Assert.Empty(await _client.GetItemsAsync($"{list}&startDate=2026-12-11"));
-        Assert.Empty(await _client.GetItemsAsync($"{list}&endDate=2026-12-09"));
+        Assert.Empty(await _client.GetItemsAsync($"{list}&startDate=2026-12-11T00:00"));
+        Assert.Empty(await _client.GetItemsAsync($"{list}&endDate=2026-12-09T23:59"));
 
-        await _client.PostModalAsync($"/Gbjl/Records/GbjlDailyRecord/EditModal?id={record.Id()}", new()
+        // The edit posts back the times its form shows, as the browser does.
+        var editUrl = $"/Gbjl/Records/GbjlDailyRecord/EditModal?id={record.Id()}";
+        var form = await _client.GetPageAsync(editUrl);
+        string Shown(string field) => Regex.Match(form, $"name=\"ViewModel.{field}\" value=\"([^\"]*)\"").Groups[1].Value;
+        await _client.PostModalAsync(editUrl, new()
         {
-            ["Id"] = record.Id(), ["ViewModel.MemberId"] = memberId, ["ViewModel.StartTime"] = "2026-12-10",
-            ["ViewModel.IsFinished"] = "false", ["ViewModel.TotalSeconds"] = "1800"
+            ["Id"] = record.Id(), ["ViewModel.MemberId"] = memberId, ["ViewModel.StartTime"] = Shown("StartTime"),
+            ["ViewModel.EndTime"] = Shown("EndTime"), ["ViewModel.IsFinished"] = "false", ["ViewModel.TotalSeconds"] = "1800"
         });
         record = (await _client.GetItemsAsync(list)).Single();
         Assert.Equal((1800, false), (record.GetProperty("totalSeconds").GetInt32(), record.GetProperty("isFinished").GetBoolean()));
+        Assert.Equal(new[] { "2026-12-10T08:30:00", "2026-12-10T17:15:00" },
+            new[] { record.GetProperty("startTime").GetString(), record.GetProperty("endTime").GetString() });
     }
 
     [Fact]
