@@ -20,7 +20,6 @@ namespace Volo.Abp.Identity
 {
     public class UserLookupSearchInputDto
     {
-        public string Filter { get; set; }
         public int MaxResultCount { get; set; } = 10;
     }
 }
@@ -42,16 +41,12 @@ namespace Volo.Abp.Identity.Integration
         }
 
         /// <summary>
-        /// Users whose user name or name contains Filter, at most MaxResultCount of them.
+        /// The first MaxResultCount users.
         /// </summary>
         public Task<ListResultDto<UserData>> SearchAsync(UserLookupSearchInputDto input)
         {
             var users = _configuration.GetSection("Identity:Users").Get<List<UserData>>() ?? new();
-            var items = users
-                .Where(u => string.IsNullOrEmpty(input.Filter) || u.UserName.Contains(input.Filter) || (u.Name?.Contains(input.Filter) ?? false))
-                .Take(input.MaxResultCount)
-                .ToList();
-            return Task.FromResult(new ListResultDto<UserData>(items));
+            return Task.FromResult(new ListResultDto<UserData>(users.Take(input.MaxResultCount).ToList()));
         }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the maker's message center (Zalvotia.Ics.MessageCenter), which no registry here
 // serves: the groups listed in the host's configuration under MessageCenter:Groups, answered at
-// GET /api/ics/message-center/users/group(?filter=) and /{id}, and the selector attribute that
-// picks one of them.
+// GET /api/ics/message-center/users/group(?filter=), and the selector attribute that picks one of
+// them.
 using EasyAbp.Abp.TagHelperPlus.EasySelector;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
@@ -36,10 +36,6 @@ namespace Zalvotia.Ics.MessageCenter.Web
         [HttpGet]
         public ListResultDto<MessageGroupDto> GetList(string? filter = null, int maxResultCount = 10) =>
             new(Groups.Where(g => string.IsNullOrEmpty(filter) || g.Name.Contains(filter)).Take(maxResultCount).ToList());
-
-        [HttpGet("{id:guid}")]
-        public ActionResult<MessageGroupDto> Get(Guid id) =>
-            Groups.FirstOrDefault(g => g.Id == id) is { } group ? group : NotFound();
     }
 }
 

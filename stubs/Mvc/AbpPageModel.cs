@@ -2,7 +2,6 @@
 // registry here serves.
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
-using Microsoft.Extensions.Localization;
 using Volo.Abp.DependencyInjection;
 using Volo.Abp.Guids;
 using Volo.Abp.ObjectMapping;
@@ -11,15 +10,8 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.RazorPages
 {
     public abstract class AbpPageModel : PageModel
     {
-        private IStringLocalizer _localizer;
-
         public IAbpLazyServiceProvider LazyServiceProvider =>
             HttpContext.RequestServices.GetRequiredService<IAbpLazyServiceProvider>();
-
-        protected Type LocalizationResourceType { get; set; }
-
-        protected IStringLocalizer L => _localizer ??=
-            LazyServiceProvider.LazyGetRequiredService<IStringLocalizerFactory>().Create(LocalizationResourceType);
 
         protected IObjectMapper ObjectMapper => LazyServiceProvider.LazyGetRequiredService<IObjectMapper>();
 
