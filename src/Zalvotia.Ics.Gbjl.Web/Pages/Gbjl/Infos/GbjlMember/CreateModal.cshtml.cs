@@ -32,13 +32,13 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlMember
         public List<SelectListItem> TeamList { get; set; }
 
         /// <summary>
-        /// ViewModel and UploadFile are both bound from the posted form.
+        /// Only ViewModel is marked for binding here; UploadFile has no BindProperty, so it is
+        /// filled only if binding is enabled for it elsewhere.
         /// </summary>
         [BindProperty]
         public CreateGbjlMemberViewModel ViewModel { get; set; }
 		
 		
-        [BindProperty]
         [Display(Name = "GbjlMemberHeadImg")]
         public IFormFile UploadFile { get; set; }
 

@@ -41,7 +41,6 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlMember
         public EditGbjlMemberViewModel ViewModel { get; set; }
 		
 		
-        [BindProperty]
         [Display(Name = "GbjlMemberHeadImg")]
 
         public IFormFile UploadFile { get; set; }

@@ -25,7 +25,7 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlSection.ViewModels
         /// Nullable, so the message group link can be removed by clearing the selector.
         /// </summary>
         [MessageGroupEasySelector]
-        [Display(Name = "GbjlProjectMessageCenterGroupId")]
+        [Display(Name = "GbjlSectionMessageCenterGroupId")]
         public Guid? MessageCenterGroupId { get; set; }
 
         [TextArea(Rows = 3)]
