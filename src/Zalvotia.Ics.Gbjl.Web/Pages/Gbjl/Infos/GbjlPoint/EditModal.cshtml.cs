@@ -26,8 +26,7 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPoint
 
         public virtual async Task OnGetAsync()
         {
-            var entry = await _service.GetAsync(Id);
-            var dto = entry;
+            var dto = await _service.GetAsync(Id);
             // Loads the stored point so the form shows its current values.
             ViewModel = ObjectMapper.Map<GbjlPointDto, EditGbjlPointViewModel>(dto);
         }

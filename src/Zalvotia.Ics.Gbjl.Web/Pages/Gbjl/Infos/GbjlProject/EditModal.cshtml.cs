@@ -28,8 +28,7 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlProject
 
         public virtual async Task OnGetAsync()
         {
-            var entry = await _service.GetAsync(Id);
-            var dto = entry;
+            var dto = await _service.GetAsync(Id);
             // Maps the loaded project onto the form, including the optional message group.
             ViewModel = ObjectMapper.Map<GbjlProjectDto, EditGbjlProjectViewModel>(dto);
         }

@@ -27,8 +27,7 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlRoad
 
         public virtual async Task OnGetAsync()
         {
-            var entry = await _service.GetAsync(Id);
-            var dto = entry;
+            var dto = await _service.GetAsync(Id);
             // The section is shown by name only, so the road's section cannot be changed here.
             ViewModel = ObjectMapper.Map<GbjlRoadDto, EditGbjlRoadViewModel>(dto);
         }
