@@ -29,13 +29,13 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPoint
         {
             // The road service is resolved lazily, only when this GET runs.
             var roadList = await RoadService.GetAllListAsync();
-            var Roads = roadList.Items;
+            var roads = roadList.Items;
 
             Dictionary<string, SelectListGroup> dicSectionNameSelectListGroup = new Dictionary<string, SelectListGroup>();
 
             // One group per distinct section name; two sections sharing a name merge into one
             // group.
-            foreach (var section in Roads.GroupBy(d => d.SectionInfo.Name))
+            foreach (var section in roads.GroupBy(d => d.SectionInfo.Name))
             {
                 dicSectionNameSelectListGroup[section.Key] = new SelectListGroup()
                 {
@@ -45,7 +45,7 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPoint
             
             // Sorting by section name keeps each group's items together, since the select renders
             // groups in item order.
-            RoadList = Roads.OrderBy(x => x.SectionInfo.Name).Select(item => new SelectListItem(item.Name, item.Id.ToString())
+            RoadList = roads.OrderBy(x => x.SectionInfo.Name).Select(item => new SelectListItem(item.Name, item.Id.ToString())
             {
                 Group = dicSectionNameSelectListGroup[item.SectionInfo.Name]
             }).ToList();

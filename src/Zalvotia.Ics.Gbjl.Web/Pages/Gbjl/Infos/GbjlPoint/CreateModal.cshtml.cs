@@ -33,10 +33,10 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPoint
         {
             var roadList = await RoadService.GetAllListAsync();
 
-            var Roads = roadList.Items;
+            var roads = roadList.Items;
             Dictionary<string, SelectListGroup> dicSectionNameSelectListGroup = new Dictionary<string, SelectListGroup>();
             // Groups are keyed by section name, so the lookup below must use the same key.
-            foreach (var section in Roads.GroupBy(d => d.SectionInfo.Name))
+            foreach (var section in roads.GroupBy(d => d.SectionInfo.Name))
             {
                 dicSectionNameSelectListGroup[section.Key] = new SelectListGroup()
                 {
@@ -46,7 +46,7 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Infos.GbjlPoint
             
             // Roads are ordered by section name only, so order within a section follows the
             // service's list.
-            RoadList = Roads.OrderBy(x => x.SectionInfo.Name).Select(item => new SelectListItem(item.Name, item.Id.ToString())
+            RoadList = roads.OrderBy(x => x.SectionInfo.Name).Select(item => new SelectListItem(item.Name, item.Id.ToString())
             {
                 Group = dicSectionNameSelectListGroup[item.SectionInfo.Name]
             }).ToList();

@@ -35,8 +35,8 @@ public class CreateModalModel : GbjlPageModel
 
     public virtual async Task OnGetAsync()
     {
-        var member = await MemberService.GetAllListAsync();
-        MemberItems = member.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
+        var memberList = await MemberService.GetAllListAsync();
+        MemberItems = memberList.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
         // The blank first item keeps the member unselected until the user picks one.
         MemberItems.Insert(0, new SelectListItem("", ""));
 

@@ -27,8 +27,8 @@ public class CreateModalModel : GbjlPageModel
     private IGbjlRoadAppService _roadService => LazyServiceProvider.LazyGetRequiredService<IGbjlRoadAppService>();
     public virtual async Task OnGetAsync()
     {
-        var road= await _roadService.GetAllListAsync();
-        RoadList= road.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
+        var roadList = await _roadService.GetAllListAsync();
+        RoadList = roadList.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
         // The blank leading item means no road is preselected. An unchosen road posts an empty
         // value.
         RoadList.Insert(0, new SelectListItem("", ""));

@@ -40,20 +40,20 @@ public class IndexModel : GbjlPageModel
     private IGbjlJobAppService _jobService => LazyServiceProvider.GetRequiredService<IGbjlJobAppService>();
     public virtual async Task OnGetAsync()
     {
-        var project = await _projectService.GetAllListAsync();
-        ProjectList = project.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
+        var projects = await _projectService.GetAllListAsync();
+        ProjectList = projects.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
         // The blank first item lets the project filter start unselected, so a null ProjectId means
         // "any project". The other three lists do the same.
         ProjectList.Insert(0, new SelectListItem("", ""));
-        var section = await _sectionAppService.GetAllListAsync();
-        SectionList = section.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
+        var sections = await _sectionAppService.GetAllListAsync();
+        SectionList = sections.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
         SectionList.Insert(0, new SelectListItem("", ""));
 
-        var department = await _departmentService.GetAllListAsync();
-        DepartmentList= department.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
+        var departments = await _departmentService.GetAllListAsync();
+        DepartmentList= departments.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
         DepartmentList.Insert(0, new SelectListItem("", ""));
-        var job = await _jobService.GetAllListAsync();
-        JobList = job.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
+        var jobs = await _jobService.GetAllListAsync();
+        JobList = jobs.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
         JobList.Insert(0, new SelectListItem("", ""));
         // The default range starts one calendar month back, so on 31 March it starts on 28 or 29
         // February, as AddMonths clamps to the month's last day.

@@ -37,8 +37,8 @@ namespace Zalvotia.Ics.Gbjl.Web.Pages.Gbjl.Records.GbjlPointMemberDailyRecord
             SectionList = sections.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
             SectionList.Insert(0, new SelectListItem("", ""));
 
-            var Points = await PointService.GetAllListAsync();
-            PointList = Points.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
+            var points = await PointService.GetAllListAsync();
+            PointList = points.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
             PointList.Insert(0, new SelectListItem("", ""));
 
             // The default range runs from one month before today up to today, for example 2 March
